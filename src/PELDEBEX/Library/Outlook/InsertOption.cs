@@ -1,0 +1,10 @@
+namespace PELDEBEX.Library.Outlook
+{
+	public enum InsertOption
+	{
+		Both,
+		Company,
+		Contact,
+		None
+	}
+}
