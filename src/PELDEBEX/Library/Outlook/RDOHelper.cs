@@ -1,4 +1,3 @@
-using Library.Outlook.MAPIStructures;
 using log4net;
 using Redemption;
 using System;
@@ -6,9 +5,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Runtime.CompilerServices;
-using PELDEBEX.Library.Email.ListDepot;
-using PELDEBEX.Library.Email.Providers.Outlook;
-using PELDEBEX.Library.Outlook.ConstantFolders;
 using PELDEBEX.ServerCluster.Property;
 
 
