@@ -237,7 +237,7 @@ namespace PELDEBEX.Library.Outlook
             try
             {
                 int iCCode1 = o.IndexOf("+", StringComparison.Ordinal);
-                int iCCode2 = o.IndexOf(")", StringComparison.Ordinal);
+                int iCCode2 = o.IndexOf("(", StringComparison.Ordinal);
                 if (iCCode1 >= 0 && iCCode2 >= 0)
                 {
                     countryCode = o.Substring(iCCode1 + 1, iCCode2 - iCCode1 - 1).Trim();
@@ -265,7 +265,7 @@ namespace PELDEBEX.Library.Outlook
                 string phoneNo = o.ToLowerInvariant();
                 int counter = -1;
                 string extention = null;
-                string[] s = { "x", "ext.", "ext", "extenstion", "extn", "#", "ext," };
+                string[] s = { "ext.", "ext", "extenstion", "extn", "#", "ext,", "x" };
 
                 for (int index = 0; index < s.Length; index++)
                 {
@@ -301,8 +301,8 @@ namespace PELDEBEX.Library.Outlook
             string areaCode = string.Empty;
             try
             {
-                int areaIndex = o.IndexOf(")", StringComparison.Ordinal); // (xxx) xxx - xxxx
-                int teleIndex = o.IndexOf("(", StringComparison.Ordinal);
+                int areaIndex = o.IndexOf("(", StringComparison.Ordinal); // (xxx) xxx - xxxx
+                int teleIndex = o.IndexOf(")", StringComparison.Ordinal);
                 if (areaIndex >= 0 && teleIndex >= 0)
                 {
                     areaCode = o.Substring(areaIndex + 1, teleIndex - areaIndex - 1).Trim();
