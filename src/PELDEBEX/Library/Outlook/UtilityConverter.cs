@@ -143,9 +143,8 @@ namespace PELDEBEX.Library.Outlook
             else
             {
                 address.Country = postAddress[1];
-                var dict = Property.Constants.CountryDictionary;
 
-                foreach (var item in dict)
+                foreach (var item in Property.Constants.CountryDictionary)
                     if (item.Value.Contains(address.Country, StringComparer.InvariantCultureIgnoreCase))
                         address.Country = item.Key;
             }
@@ -209,7 +208,7 @@ namespace PELDEBEX.Library.Outlook
         {
             var phone = origPhone.ToLowerInvariant();
 
-            var phone1 = new Property.PhoneNumber
+            var phoneNumber = new Property.PhoneNumber
             {
                 Label = label,
                 CountryCode = GetCountryCode(ref phone),
@@ -218,30 +217,30 @@ namespace PELDEBEX.Library.Outlook
                 Number = phone.Trim()
             };
 
-            if (string.IsNullOrEmpty(phone1.CountryCode) && string.IsNullOrEmpty(phone1.AreaCode) && string.IsNullOrEmpty(phone1.Extension) && string.IsNullOrEmpty(phone1.Number))
+            if (string.IsNullOrEmpty(phoneNumber.CountryCode) && string.IsNullOrEmpty(phoneNumber.AreaCode) && string.IsNullOrEmpty(phoneNumber.Extension) && string.IsNullOrEmpty(phoneNumber.Number))
             {
-                phone1 = SetPhone(origPhone, label);
+                phoneNumber = SetPhone(origPhone, label);
             }
 
-            return phone1;
+            return phoneNumber;
         }
 
         /// <summary>
         /// Get's the Country Code from outlook.
         /// </summary>
-        /// <param name="o">Phone number</param>
+        /// <param name="phone">Phone number</param>
         /// <returns>CountryCode</returns>
-        private static string GetCountryCode(ref string o)
+        private static string GetCountryCode(ref string phone)
         {
             string countryCode = string.Empty;
             try
             {
-                int iCCode1 = o.IndexOf("+", StringComparison.Ordinal);
-                int iCCode2 = o.IndexOf("(", StringComparison.Ordinal);
-                if (iCCode1 >= 0 && iCCode2 >= 0)
+                int countryIndex = phone.IndexOf("+", StringComparison.Ordinal);
+                int areaIndex = phone.IndexOf("(", StringComparison.Ordinal);
+                if (countryIndex >= 0 && areaIndex >= 0)
                 {
-                    countryCode = o.Substring(iCCode1 + 1, iCCode2 - iCCode1 - 1).Trim();
-                    o = o.Substring(iCCode2);
+                    countryCode = phone.Substring(countryIndex + 1, areaIndex - countryIndex - 1).Trim();
+                    phone = phone.Substring(areaIndex);
                 }
             }
             catch (Exception)
@@ -255,32 +254,32 @@ namespace PELDEBEX.Library.Outlook
         /// <summary>
         /// Get's the Extension from outlook.
         /// </summary>
-        /// <param name="o">Phone number</param>
+        /// <param name="phone">Phone number</param>
         /// <returns>ExtensionCode</returns>
-        private static string GetExtension(ref string o)
+        private static string GetExtension(ref string phone)
         {
             string extensionCode = string.Empty;
             try
             {
-                string phoneNo = o.ToLowerInvariant();
-                int counter = -1;
-                string extention = null;
-                string[] s = { "ext.", "ext", "extenstion", "extn", "#", "ext,", "x" };
+                string phoneNo = phone.ToLowerInvariant();
+                int markerIndex = -1;
+                string marker = null;
+                string[] markers = { "ext.", "ext", "extenstion", "extn", "#", "ext,", "x" };
 
-                for (int index = 0; index < s.Length; index++)
+                for (int index = 0; index < markers.Length; index++)
                 {
-                    extention = s[index];
-                    counter = phoneNo.LastIndexOf(extention, StringComparison.Ordinal);
-                    if (counter != -1)
+                    marker = markers[index];
+                    markerIndex = phoneNo.LastIndexOf(marker, StringComparison.Ordinal);
+                    if (markerIndex != -1)
                     {
                         break;
                     }
                 }
 
-                if (counter != -1)
+                if (markerIndex != -1)
                 {
-                    extensionCode = CommonLibrary.Format.GetNumericalString(phoneNo.Substring(counter + extention.Length, phoneNo.Length - counter - extention.Length));
-                    o = phoneNo.Substring(0, counter);
+                    extensionCode = CommonLibrary.Format.GetNumericalString(phoneNo.Substring(markerIndex + marker.Length, phoneNo.Length - markerIndex - marker.Length));
+                    phone = phoneNo.Substring(0, markerIndex);
                 }
             }
             catch (Exception)
@@ -294,19 +293,19 @@ namespace PELDEBEX.Library.Outlook
         /// <summary>
         /// Get's the Area Code from outlook.
         /// </summary>
-        /// <param name="o">Phone number</param>
+        /// <param name="phone">Phone number</param>
         /// <returns>AreaCode</returns>
-        private static string GetAreaCode(ref string o)
+        private static string GetAreaCode(ref string phone)
         {
             string areaCode = string.Empty;
             try
             {
-                int areaIndex = o.IndexOf("(", StringComparison.Ordinal); // (xxx) xxx - xxxx
-                int teleIndex = o.IndexOf(")", StringComparison.Ordinal);
+                int areaIndex = phone.IndexOf("(", StringComparison.Ordinal); // (xxx) xxx - xxxx
+                int teleIndex = phone.IndexOf(")", StringComparison.Ordinal);
                 if (areaIndex >= 0 && teleIndex >= 0)
                 {
-                    areaCode = o.Substring(areaIndex + 1, teleIndex - areaIndex - 1).Trim();
-                    o = o.Substring(teleIndex + 1).Replace(")", string.Empty);
+                    areaCode = phone.Substring(areaIndex + 1, teleIndex - areaIndex - 1).Trim();
+                    phone = phone.Substring(teleIndex + 1).Replace(")", string.Empty);
                 }
             }
             catch (Exception)
