@@ -3,7 +3,6 @@ using Redemption;
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Linq;
 using System.Runtime.CompilerServices;
 using PELDEBEX.ServerCluster.Property;
 
@@ -247,7 +246,6 @@ namespace PELDEBEX.Library.Outlook
                 // The exception goes to the log with its stack trace. No row is added by this call
                 // when it fails.
                 log.Error(ex);
-                string message = ex.Message;
                 return null;
             }
         }
